@@ -1,0 +1,6 @@
+using UnityEngine;
+
+// Disabled by whellie while the wheelie button is held
+public class kuchBhi : MonoBehaviour
+{
+}
