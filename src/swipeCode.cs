@@ -75,10 +75,10 @@ public class swipeCode : MonoBehaviour
                     hasSwiped = true;
                 }
             }
-            else if (touch.phase == TouchPhase.Ended)
+            else if (touch.phase == TouchPhase.Ended || touch.phase == TouchPhase.Canceled)
             {
                 initialTouch = new Touch();
-                // Clearing on Ended lets the next touch swipe again.
+                // Clearing on Ended or Canceled lets the next touch swipe again.
                 hasSwiped = false;
             }
 

@@ -39,7 +39,7 @@ namespace UnityEngine
         public static float Sign(float f) => f >= 0 ? 1 : -1;
     }
 
-    public enum TouchPhase { Began, Moved, Ended }
+    public enum TouchPhase { Began, Moved, Ended, Canceled }
 
     public struct Touch
     {

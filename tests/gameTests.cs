@@ -63,7 +63,7 @@ public class gameTests
         Touch(100, 100, TouchPhase.Began);
         Touch(150, 100, TouchPhase.Moved);
         Assert.Equal(0, body.force.x);
-        Touch(150, 100, TouchPhase.Ended);
+        Touch(150, 100, TouchPhase.Canceled);
         Touch(100, 100, TouchPhase.Began);
         Assert.False(player.GetComponent<Animator>().GetBool("Jump"));
         Touch(100, 150, TouchPhase.Moved);
